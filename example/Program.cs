@@ -15,7 +15,6 @@ public static class Program
         Console.WriteLine(SceneManager.requestedScene);
     }
 
-    // land, leave and touch stand in for the engine's physics.
     public static string Play(List<GameObject> scene, string line)
     {
         string[] words = line.Split(' ');

@@ -9,6 +9,7 @@ public class Character_Controls : MonoBehaviour
     public bool grounded = true;
     public bool canJump = true;
     public string nextScene;
+    int groundContacts;
 
     // Use this for initialization
     void Start()
@@ -64,6 +65,7 @@ public class Character_Controls : MonoBehaviour
     {
         if (coll.gameObject.tag == "GroundObjs")
         {
+            groundContacts++;
             grounded = true;
         }
     }
@@ -72,7 +74,7 @@ public class Character_Controls : MonoBehaviour
     {
         if (coll.gameObject.tag == "GroundObjs")
         {
-            grounded = false;
+            grounded = --groundContacts > 0;
         }
     }
 }

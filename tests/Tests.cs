@@ -12,8 +12,9 @@ public class Tests
     public void WalkAndJumpOnlyWhenGrounded()
     {
         scene = Program.BuildScene("Level");
-        Play("0.1 W");
-        Play("0.1 S");
+        Play("0.1 W land");
+        Play("0.1 S land");
+        Play("0.1 leave");
         Assert.EndsWith("<-0.02, 1.00>", Play("0.1 Space"));
         Play("0.1 leave");
         Assert.EndsWith("<-0.02, 1.00>", Play("0.1 Space"));
