@@ -19,8 +19,8 @@ public class Timer : MonoBehaviour
     void Update()
     {
         seconds -= Time.deltaTime;
-        secondsRounded = (int)Mathf.RoundToInt(seconds);
-        displayText.text = (secondsRounded).ToString();
+        secondsRounded = Mathf.RoundToInt(seconds);
+        displayText.text = secondsRounded.ToString();
 
         if(seconds <= 0)
         {
